@@ -5,7 +5,7 @@ namespace MasterDetailsWithRIAServices.Web.Models
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public partial class ChinookEntities : global::System.Data.Objects.ObjectContext
+    public partial class ChinookEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
         /// <summary>
         /// Initializes a new ChinookEntities object using the connection string found in the 'ChinookEntities' section of the application configuration file.
@@ -26,7 +26,7 @@ namespace MasterDetailsWithRIAServices.Web.Models
         /// <summary>
         /// Initialize a new ChinookEntities object.
         /// </summary>
-        public ChinookEntities(global::System.Data.EntityClient.EntityConnection connection) : 
+        public ChinookEntities(global::System.Data.Entity.Core.EntityClient.EntityConnection connection) : 
                 base(connection, "ChinookEntities")
         {
             this.OnContextCreated();
@@ -35,7 +35,7 @@ namespace MasterDetailsWithRIAServices.Web.Models
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectQuery<Album> Album
+        public global::System.Data.Entity.Core.Objects.ObjectQuery<Album> Album
         {
             get
             {
@@ -46,11 +46,11 @@ namespace MasterDetailsWithRIAServices.Web.Models
                 return this._Album;
             }
         }
-        private global::System.Data.Objects.ObjectQuery<Album> _Album;
+        private global::System.Data.Entity.Core.Objects.ObjectQuery<Album> _Album;
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectQuery<Artist> Artist
+        public global::System.Data.Entity.Core.Objects.ObjectQuery<Artist> Artist
         {
             get
             {
@@ -61,7 +61,7 @@ namespace MasterDetailsWithRIAServices.Web.Models
                 return this._Artist;
             }
         }
-        private global::System.Data.Objects.ObjectQuery<Artist> _Artist;
+        private global::System.Data.Entity.Core.Objects.ObjectQuery<Artist> _Artist;
         /// <summary>
         /// Adds a new object to the Album EntitySet.
         /// </summary>

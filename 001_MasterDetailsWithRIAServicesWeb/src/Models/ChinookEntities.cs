@@ -1,64 +1,19 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("ChinookModel", "FK__Album__ArtistId__276EDEB3", "Artist", RelationshipMultiplicity.One, typeof(MasterDetailsWithRIAServices.Web.Models.Artist), "Album", RelationshipMultiplicity.Many, typeof(MasterDetailsWithRIAServices.Web.Models.Album))]
+
 namespace MasterDetailsWithRIAServices.Web.Models
 {
-	public class ChinookEntities : ObjectContext
+	public partial class ChinookEntities : ObjectContext
 	{
-		public ChinookEntities() : 
-				base("name=ChinookEntities", "ChinookEntities")
-		{
-		}
-
-		public ChinookEntities(string connectionString) : 
-				base(connectionString, "ChinookEntities")
-		{
-		}
-
-		public ChinookEntities(System.Data.EntityClient.EntityConnection connection) : 
-				base(connection, "ChinookEntities")
-		{
-		}
-
-		public ObjectQuery<Album> Album
-		{
-			get
-			{
-				if ((_Album == null))
-				{
-					_Album = base.CreateQuery<Album>("[Album]");
-				}
-				return _Album;
-			}
-		}
-		private ObjectQuery<Album> _Album;
-
-		public ObjectQuery<Artist> Artist
-		{
-			get
-			{
-				if ((_Artist == null))
-				{
-					_Artist = base.CreateQuery<Artist>("[Artist]");
-				}
-				return _Artist;
-			}
-		}
-		private ObjectQuery<Artist> _Artist;
-
-		public void AddToAlbum(Album album)
-		{
-			base.AddObject("Album", album);
-		}
-		public void AddToArtist(Artist artist)
-		{
-			base.AddObject("Artist", artist);
-		}
 	}
 	/// <summary>
 	/// No Metadata Documentation available.
@@ -254,7 +209,7 @@ namespace MasterDetailsWithRIAServices.Web.Models
 			{
 			}
 
-			public System.Data.Objects.DataClasses.EntityCollection<Album> Album;
+			public System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Album> Album;
 			public int ArtistId;
 			public string Name;
 		}

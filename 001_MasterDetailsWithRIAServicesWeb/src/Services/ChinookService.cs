@@ -23,7 +23,7 @@ namespace MasterDetailsWithRIAServices.Web.Services
 
         public void UpdateAlbum(Album currentAlbum)
         {
-            if ((currentAlbum.EntityState == System.Data.EntityState.Detached))
+            if ((currentAlbum.EntityState == System.Data.Entity.EntityState.Detached))
             {
                 this.ObjectContext.AttachAsModified(currentAlbum, this.ChangeSet.GetOriginal(currentAlbum));
             }
@@ -31,7 +31,7 @@ namespace MasterDetailsWithRIAServices.Web.Services
 
         public void DeleteAlbum(Album album)
         {
-            if ((album.EntityState == System.Data.EntityState.Detached))
+            if ((album.EntityState == System.Data.Entity.EntityState.Detached))
             {
                 this.ObjectContext.Attach(album);
             }
@@ -53,7 +53,7 @@ namespace MasterDetailsWithRIAServices.Web.Services
 
         public void UpdateArtist(Artist currentArtist)
         {
-            if ((currentArtist.EntityState == System.Data.EntityState.Detached))
+            if ((currentArtist.EntityState == System.Data.Entity.EntityState.Detached))
             {
                 this.ObjectContext.AttachAsModified(currentArtist, this.ChangeSet.GetOriginal(currentArtist));
             }
@@ -61,7 +61,7 @@ namespace MasterDetailsWithRIAServices.Web.Services
 
         public void DeleteArtist(Artist artist)
         {
-            if ((artist.EntityState == System.Data.EntityState.Detached))
+            if ((artist.EntityState == System.Data.Entity.EntityState.Detached))
             {
                 this.ObjectContext.Attach(artist);
             }
