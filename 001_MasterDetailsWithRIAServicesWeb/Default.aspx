@@ -1,7 +1,6 @@
 <%@ Page Language="C#" Inherits="MasterDetailsWithRIAServices.Web._Default" %>
 <!DOCTYPE html>
 <html>
-<head><title>Chinook</title></head>
 <body>
     <form id="form1" runat="server"></form>
 </body>

@@ -1,5 +1,5 @@
-// Stand-in for the RIA Services host: DataService.axd/{service}/{query}?{parameter}={value} (GET) writes the
-// query's result, DataService.axd/{service}/Submit (POST) takes a list of change set entries; both as DataContract XML.
+// Stand-in for the RIA Services host: GET DataService.axd/{service}/{query}?{parameter}={value} writes the query's
+// result, POST DataService.axd/{service}/Submit takes a list of change set entries, as DataContract XML.
 using System.Collections.Generic;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
