@@ -7,6 +7,8 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization;
 using System.Web.DomainServices;
+using System.Windows.Ria;
+using MasterDetailsWithRIAServices.Web.Services;
 using MasterDetailsWithRIAServices.Web.Models;
 using Xunit;
 
@@ -18,18 +20,16 @@ namespace MasterDetailsWithRIAServices.Tests
         private static readonly string Site = Environment.GetEnvironmentVariable("CHINOOK_SERVICE");
         private static readonly string Service = Site + "DataService.axd/MasterDetailsWithRIAServices.Web.Services.ChinookService/";
 
+        private static readonly ChinookContext Context = new ChinookContext();
+
         private static List<T> Query<T>(string query)
         {
-            using (var client = new WebClient())
-            using (var stream = client.OpenRead(Service + query))
-            {
-                return (List<T>)new DataContractSerializer(typeof(List<T>)).ReadObject(stream);
-            }
+            return (List<T>)Context.Load(new EntityQuery { EntityType = typeof(T), QueryName = query, Parameters = new Dictionary<string, object>() });
         }
 
         private static List<Album> Albums(int artistId)
         {
-            return Query<Album>("GetAlbumsForArtistId?artistId=" + artistId);
+            return (List<Album>)Context.Load(Context.GetAlbumsForArtistIdQuery(artistId));
         }
 
         private static void Submit(DomainOperation operation, object original, params object[] entities)

@@ -20,9 +20,9 @@ namespace System.Web.DomainServices
 
     public class ChangeSet
     {
-        public ChangeSet(IEnumerable<ChangeSetEntry> entries)
+        public ChangeSet(IList<ChangeSetEntry> entries)
         {
-            Entries = entries.ToList();
+            Entries = entries;
         }
 
         public IList<ChangeSetEntry> Entries { get; private set; }
